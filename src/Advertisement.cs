@@ -17,6 +17,7 @@ public class Advertisement : MonoBehaviour
     string WB_Pause = "YOUR_PAUSE_AD_UNIT_ID";
     void Start()
     {
+        AdRequest();
     }
 
     /// <summary>
