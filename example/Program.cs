@@ -1,7 +1,6 @@
 // The start: plays the engine's and the game screen's part.
 using System;
 using System.Reflection;
-using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -32,7 +31,6 @@ public static class Program
             while (Time.realtimeSinceStartup < until)
             {
                 MonoBehaviour.Step();
-                Thread.Sleep(16);
             }
             Console.WriteLine($"{name}: timeScale {Time.timeScale}, pause interactable {buttons.pause.interactable}, played {buttons.PauseAnim.Played}, loaded {Application.LastLoaded}, quit {Application.Quitted}, ads shown [{string.Join(", ", AdmofiAndroid.Shown)}], CFM {PlayerPrefs.Ints["CFM"]}");
         }

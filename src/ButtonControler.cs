@@ -19,11 +19,13 @@ public class ButtonControler : MonoBehaviour {
 
     public void restartGAme()
     {
+        Time.timeScale = 1;
         Application.LoadLevel(Application.loadedLevel);
     }
 
     public void MenuPage()
     {
+        Time.timeScale = 1;
         Application.LoadLevel("MenuSystem");
     }
 
@@ -41,6 +43,7 @@ public class ButtonControler : MonoBehaviour {
 
     public void REsumeBUtton()
     {
+        StopAllCoroutines();
         pause.interactable = true;
         Time.timeScale = 1;
         PauseAnim.Play("pausego");

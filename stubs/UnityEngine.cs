@@ -12,6 +12,7 @@ namespace UnityEngine
         {
             Coroutines.Add(routine);
         }
+        public void StopAllCoroutines() => Coroutines.Clear();
         public static void Step()
         {
             Coroutines.RemoveAll(routine => !routine.MoveNext());

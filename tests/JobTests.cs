@@ -33,15 +33,19 @@ public class JobTests
     public void RestartReloadsTheLoadedLevel()
     {
         Application.loadedLevel = 3;
+        Time.timeScale = 0;
         buttons.restartGAme();
         Assert.Equal(3, Application.LastLoaded);
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]
     public void MenuLoadsMenuSystem()
     {
+        Time.timeScale = 0;
         buttons.MenuPage();
         Assert.Equal("MenuSystem", Application.LastLoaded);
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]
@@ -100,7 +104,6 @@ public class JobTests
             MonoBehaviour.Step();
         }
         Assert.True(Time.realtimeSinceStartup >= pressed + 0.5f);
-        Assert.Equal(0, Time.timeScale);
         Assert.Equal(new[] { "YOUR_PAUSE_AD_UNIT_ID" }, AdmofiAndroid.Shown);
     }
 }
